@@ -44,11 +44,13 @@ class Game
         return Look().Any(l => l.StartsWith("button " + style + " at "));
     }
 
+    // Clicks the middle of the button drawn with that style, then lets one more frame show what the click did.
     public void Click(string style)
     {
         string button = Look().First(l => l.StartsWith("button " + style + " at "));
         float[] rect = Numbers(button);
         Do(FormattableString.Invariant($"click {rect[0] + rect[2] / 2} {rect[1] + rect[3] / 2}"));
+        Do(FormattableString.Invariant($"wait {Runtime.FrameStep}"));
     }
 
     // Opens level 1 (or a later open one) of a size, from the start screen.
@@ -57,6 +59,25 @@ class Game
         Click("ramdomFreeMode");
         Click("Button" + size + size);
         Click("Button" + level + "a");
+    }
+
+    // Fixes level 1's puzzle of a size under the keys the grid saves it with, and returns a path that solves it.
+    public static string FixLevelOne(int size)
+    {
+        if (size == 4)
+        {
+            PlayerPrefs.SetString("saveroad1", "1-1-1-1-3-2-2-3-3-4-1");
+            return "1,1 1,2 1,3 1,4 2,4 2,3 2,2 2,1 3,1 3,2 3,3 3,4 4,4 4,3 4,2 4,1";
+        }
+        if (size == 6)
+        {
+            PlayerPrefs.SetInt("saveroad66GetRoad1", 1);
+            PlayerPrefs.SetString("saveroad661", "1-3-5-1-6-1-3-4-4-6-6-5-3-4-1-1-2");
+            return "3,5 3,6 2,6 1,6 1,5 2,5 2,4 1,4 1,3 2,3 3,3 4,3 4,4 4,5 4,6 5,6 6,6 6,5 5,5 5,4 5,3 6,3 6,2 6,1 5,1 4,1 4,2 3,2 3,1 2,1 1,1 1,2";
+        }
+        PlayerPrefs.SetInt("saveroad88GetRoad1", 1);
+        PlayerPrefs.SetString("saveroad881", "1-6-7-3-5-1-2-1-5-3-8-8-8-5-6-5-3-8-5-7-1-6-1-3-1");
+        return "6,7 5,7 4,7 3,7 3,6 3,5 3,4 3,3 3,2 2,2 1,2 1,3 2,3 2,4 2,5 1,5 1,6 1,7 2,7 2,8 3,8 4,8 5,8 6,8 7,8 8,8 8,7 8,6 7,6 6,6 5,6 4,6 4,5 4,4 4,3 5,3 5,4 6,4 6,5 7,5 8,5 8,4 8,3 8,2 8,1 7,1 7,2 7,3 6,3 6,2 6,1 5,1 5,2 4,2 4,1 3,1";
     }
 
     // Moves the held mouse over cell (row, col) of the grid, row 1 at the bottom, where the grid's blank sprites stand.
@@ -68,7 +89,7 @@ class Game
         Do(FormattableString.Invariant($"move {xs[col - 1]} {ys[row - 1]}"));
     }
 
-    // Draws the path through cells written "row,col row,col ...".
+    // Draws a stroke through cells written "row,col row,col ...", then lets the button go.
     public void Draw(string path)
     {
         foreach (string cell in path.Split(' ', StringSplitOptions.RemoveEmptyEntries))
@@ -76,12 +97,19 @@ class Game
             string[] at = cell.Split(',');
             Move(int.Parse(at[0]), int.Parse(at[1]));
         }
+        Do("up");
     }
 
     // Steps of the path on screen: Drawling draws one road texture a step.
     public int PathSteps()
     {
         return Look().Count(l => l.StartsWith("texture road/"));
+    }
+
+    // The grid's number and wall sprites where they stand, in order.
+    public string NumbersAndWalls()
+    {
+        return string.Join("\n", Look().Where(l => l.StartsWith("sprite item") && !l.StartsWith("sprite item0 ")).Order());
     }
 
     static float[] Numbers(string line)

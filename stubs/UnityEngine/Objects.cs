@@ -123,5 +123,9 @@ namespace UnityEngine
 
     public class Texture : Object { }
 
-    public class Texture2D : Texture { }
+    public class Texture2D : Texture
+    {
+        public Texture2D() { }
+        public Texture2D(int width, int height) { }
+    }
 }

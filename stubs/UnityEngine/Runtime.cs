@@ -47,6 +47,7 @@ namespace UnityEngine
                 Output.WriteLine("error: there is no scene named " + name);
                 return;
             }
+            name = Scenes.Keys.First(k => Scenes.Comparer.Equals(k, name));
             if (!additive)
             {
                 Live.Clear();

@@ -550,7 +550,7 @@ public class MAP66 : MonoBehaviour {
 		Way[3][1] = new Vector2(6,4);		Way[3][2] = new Vector2(6,5);		Way[3][3] = new Vector2(5,5);		Way[3][4] = new Vector2(5,6);		Way[3][5] = new Vector2(4,6);		Way[3][6] = new Vector2(3,6);
 		Way[4][1] = new Vector2(3,5);		Way[4][2] = new Vector2(3,4);		Way[4][3] = new Vector2(2,4);		Way[4][4] = new Vector2(2,5);		Way[4][5] = new Vector2(2,6);		Way[4][6] = new Vector2(1,6);
 		Way[5][1] = new Vector2(1,5);		Way[5][2] = new Vector2(1,4);		Way[5][3] = new Vector2(1,3);		Way[5][4] = new Vector2(2,3);		Way[5][5] = new Vector2(3,3);		Way[5][6] = new Vector2(4,3);
-		Way[6][1] = new Vector2(4,4);		Way[6][2] = new Vector2(5,4);		Way[6][3] = new Vector2(4,4);		Way[6][4] = new Vector2(4,5);
+		Way[6][1] = new Vector2(5,3);		Way[6][2] = new Vector2(5,4);		Way[6][3] = new Vector2(4,4);		Way[6][4] = new Vector2(4,5);
 		
 		converWay();
 	}
