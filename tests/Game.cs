@@ -106,6 +106,12 @@ class Game
         return Look().Count(l => l.StartsWith("texture road/"));
     }
 
+    // The width of the timer's bar, which shrinks as time runs.
+    public float TimerWidth()
+    {
+        return Numbers(Look().First(l => l.StartsWith("texture timerBlue at ")))[2];
+    }
+
     // The grid's number and wall sprites where they stand, in order.
     public string NumbersAndWalls()
     {

@@ -20,6 +20,8 @@ public static class Player
         Runtime.Scenes["Map66"] = new[] { typeof(Camera), typeof(AudioSource), typeof(AudioSource), typeof(AudioSource), typeof(MAP66) };
         Runtime.Scenes["Map88"] = new[] { typeof(Camera), typeof(AudioSource), typeof(AudioSource), typeof(AudioSource), typeof(MAP88) };
         Runtime.Scenes["lost"] = new[] { typeof(AudioSource), typeof(Lost) };
+        Runtime.Scenes["Win"] = new[] { typeof(Win) };
+        Runtime.Scenes["Confirm"] = new[] { typeof(Confirm) };
         Runtime.Scenes["heilp"] = new Type[0];
 
         GameObject item = new GameObject("item");
