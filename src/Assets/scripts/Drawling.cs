@@ -3,11 +3,8 @@ using UnityEngine;
 public class Drawling {
 	public static Texture2D lineTex;
 
-	// Draws lineTex (a blank one until a caller sets it) as a band width pixels wide from pointA to pointB (GUI coordinates), tinted with color.
+	// Draws lineTex as a band width pixels wide from pointA to pointB (GUI coordinates), tinted with color.
 	public static void DrawLine (Vector2 pointA, Vector2 pointB, Color color, float width) {
-		if (lineTex == null) {
-			lineTex = new Texture2D (1, 1);
-		}
 		Matrix4x4 matrixBackup = GUI.matrix;
 		Color colorBackup = GUI.color;
 		GUI.color = color;
