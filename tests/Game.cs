@@ -53,12 +53,18 @@ class Game
         Do(FormattableString.Invariant($"wait {Runtime.FrameStep}"));
     }
 
-    // Opens level 1 (or a later open one) of a size, from the start screen.
-    public void OpenGrid(int size, int level = 1)
+    // Opens the level picker of a size from the start screen.
+    public void OpenPicker(int size)
     {
         Click("ramdomFreeMode");
         Click("Button" + size + size);
-        Click("Button" + level + "a");
+    }
+
+    // Opens level 1 of a size from the start screen.
+    public void OpenGrid(int size)
+    {
+        OpenPicker(size);
+        Click("Button1a");
     }
 
     // Fixes level 1's puzzle of a size under the keys the grid saves it with, and returns a path that solves it.

@@ -10,8 +10,7 @@ public class PickerTests
     public void ALockedLevelDoesNothingAndLevelOneOpensItsGrid(int size, string currentKey, string grid)
     {
         Game game = new Game();
-        game.Click("ramdomFreeMode");
-        game.Click("Button" + size + size);
+        game.OpenPicker(size);
         game.Said();
         game.Click("ButtonLock");
         Assert.Equal("", game.Said());
@@ -28,8 +27,7 @@ public class PickerTests
     public void BackAndEscapeReturnToLevelSelect(int size)
     {
         Game game = new Game();
-        game.Click("ramdomFreeMode");
-        game.Click("Button" + size + size);
+        game.OpenPicker(size);
         game.Said();
         game.Click("ButtonBack");
         Assert.Contains("loaded scene level\n", game.Said());

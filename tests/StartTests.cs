@@ -19,8 +19,7 @@ public class StartTests
     public void LevelSelectOpensThePickerOfASizeAndRecordsIt(int size)
     {
         Game game = new Game();
-        game.Click("ramdomFreeMode");
-        game.Click("Button" + size + size);
+        game.OpenPicker(size);
         Assert.Contains("loaded scene level" + size + size + "\n", game.Said());
         Assert.Equal(size, PlayerPrefs.GetInt("currenlevel"));
     }
