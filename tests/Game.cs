@@ -44,11 +44,13 @@ class Game
         return Look().Any(l => l.StartsWith("button " + style + " at "));
     }
 
-    // Clicks the middle of the button drawn with that style, then lets one more frame show what the click did.
+    // Presses the middle of the button drawn with that style for a frame, as a finger does, and lets go there,
+    // then lets one more frame show what the click did.
     public void Click(string style)
     {
         string button = Look().First(l => l.StartsWith("button " + style + " at "));
         float[] rect = Numbers(button);
+        Do(FormattableString.Invariant($"move {rect[0] + rect[2] / 2} {rect[1] + rect[3] / 2}"));
         Do(FormattableString.Invariant($"click {rect[0] + rect[2] / 2} {rect[1] + rect[3] / 2}"));
         Do(FormattableString.Invariant($"wait {Runtime.FrameStep}"));
     }

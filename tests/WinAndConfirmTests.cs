@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -34,22 +36,27 @@ public class WinAndConfirmTests
         Assert.Contains("loaded scene level66\n", game.Said());
     }
 
-    [Fact]
-    public void ConfirmResumesTheGridWithItsPathAndTimer()
+    // The "No" button lies over cell underNo and the path ends next to it: pressing No leaves the path as it was.
+    [Theory]
+    [InlineData(4, "3,3")]
+    [InlineData(6, "5,4")]
+    [InlineData(8, "6,5")]
+    public void ConfirmResumesTheGridWithItsPathAndTimer(int size, string underNo)
     {
         Game game = new Game();
-        Game.FixLevelOne(4);
-        game.OpenGrid(4);
-        game.Draw("1,1 1,2");
+        string[] path = Game.FixLevelOne(size).Split(' ');
+        int steps = Array.IndexOf(path, underNo) - 1;
+        game.OpenGrid(size);
+        game.Draw(string.Join(" ", path.Take(steps + 1)));
         game.Click("BackTexture");
         float timer = game.TimerWidth();
         game.Do("wait 2");
         Assert.Equal(timer, game.TimerWidth());
         game.Click("ButtonNo");
-        Assert.Equal(1, game.PathSteps());
         game.Do("wait 2");
+        Assert.Equal(steps, game.PathSteps());
         Assert.True(game.TimerWidth() < timer);
-        game.Draw("1,3");
-        Assert.Equal(2, game.PathSteps());
+        game.Draw(underNo);
+        Assert.Equal(steps + 1, game.PathSteps());
     }
 }

@@ -282,7 +282,7 @@ public class MAP88 : MonoBehaviour
 
 
             // click and drop mouse
-            if (touch.phase == TouchPhase.Began)
+            if (touch.phase == TouchPhase.Began && Input.GetMouseButton(0) && openWin)
             {
                 x = ((Input.mousePosition.x - Screen.width / 2) / Screen.width) * (Screen.width * 1f / Screen.height);
                 y = ((Input.mousePosition.y - Screen.height / 2) / Screen.height);

@@ -224,7 +224,7 @@ public class MAP44 : MonoBehaviour {
 						soundTime.Stop();
 
 				}
-		if (touch.phase == TouchPhase.Began && openWin) {
+		if (touch.phase == TouchPhase.Began && Input.GetMouseButton (0) && openWin) {
 			x = (Input.mousePosition.x - Screen.width / 2) / Screen.width * (Screen.width*1f/Screen.height);
 			y = (Input.mousePosition.y - Screen.height / 2) / Screen.height;
 			x*=2*tx;

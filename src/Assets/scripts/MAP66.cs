@@ -221,7 +221,7 @@ public class MAP66 : MonoBehaviour {
 			soundTime.Stop ();
 		}
 
-		if (touch.phase == TouchPhase.Began) 
+		if (touch.phase == TouchPhase.Began && Input.GetMouseButton(0)==true && openWin == true) 
 		{
 			x = (Input.mousePosition.x - Screen.width / 2) / Screen.width *  (Screen.width*1.0f / Screen.height) ;
 			y = (Input.mousePosition.y - Screen.height / 2) / Screen.height;
