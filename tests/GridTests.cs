@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -56,16 +57,21 @@ public class GridTests
         Assert.DoesNotContain("Win", game.Said());
     }
 
-    [Fact]
-    public void ResetClearsThePath()
+    [Theory]
+    [InlineData(4)]
+    [InlineData(6)]
+    [InlineData(8)]
+    public void ResetClearsThePathAndKeepsOneSetOfCells(int size)
     {
         Game game = new Game();
-        Game.FixLevelOne(4);
-        game.OpenGrid(4);
-        game.Draw("1,1 1,2 1,3");
+        string[] path = Game.FixLevelOne(size).Split(' ');
+        game.OpenGrid(size);
+        int sprites = game.Look().Count(l => l.StartsWith("sprite "));
+        game.Draw(string.Join(" ", path.Take(3)));
         game.Click("reSetRoad");
         Assert.Equal(0, game.PathSteps());
-        game.Draw("1,1 1,2");
+        Assert.Equal(sprites, game.Look().Count(l => l.StartsWith("sprite ")));
+        game.Draw(string.Join(" ", path.Take(2)));
         Assert.Equal(1, game.PathSteps());
     }
 

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's objects and components: only the members the game's scripts call.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -79,11 +80,17 @@ namespace UnityEngine
         internal Component Copy() { return (Component)MemberwiseClone(); }
     }
 
-    public class Transform : Component
+    public class Transform : Component, IEnumerable
     {
         public Vector3 position { get; set; }
         public Vector3 localScale { get; set; } = new Vector3(1, 1, 1);
         public Transform parent { get; set; }
+
+        // The children: the live objects whose parent this is, as they stand when the loop begins.
+        public IEnumerator GetEnumerator()
+        {
+            return Runtime.Live.Select(o => o.transform).Where(t => t.parent == this).ToList().GetEnumerator();
+        }
     }
 
     public class Behaviour : Component { }

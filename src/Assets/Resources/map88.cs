@@ -1645,6 +1645,10 @@ public class MAP88 : MonoBehaviour
             positionx = -200;
             positiony = -200;
             cout = 0;
+            foreach (Transform child in transform)
+            {
+                Destroy(child.gameObject);
+            }
             setMap1();
             ramdomMAP();
             oldPos = new Vector2(-200, -200);

@@ -729,6 +729,9 @@ public class MAP44 : MonoBehaviour {
 		positionx=-200;
 		positiony=-200;
 		cout = 0;
+		foreach (Transform child in transform) {
+			Destroy (child.gameObject);
+		}
 		setMap1 ();
 		ramdomMAP ();
 		oldPos = new Vector2 (-200, -200);

@@ -879,6 +879,10 @@ public class MAP66 : MonoBehaviour {
 		positionx = -200;
 		positiony = -200;
 		cout = 0;
+		foreach (Transform child in transform)
+		{
+			Destroy(child.gameObject);
+		}
 		setMap1();
 		ramdomMAP();
 		oldPos = new Vector2( -200, -200);
