@@ -50,8 +50,9 @@ class Game
     {
         string button = Look().First(l => l.StartsWith("button " + style + " at "));
         float[] rect = Numbers(button);
-        Do(FormattableString.Invariant($"move {rect[0] + rect[2] / 2} {rect[1] + rect[3] / 2}"));
-        Do(FormattableString.Invariant($"click {rect[0] + rect[2] / 2} {rect[1] + rect[3] / 2}"));
+        string middle = FormattableString.Invariant($"{rect[0] + rect[2] / 2} {rect[1] + rect[3] / 2}");
+        Do("move " + middle);
+        Do("click " + middle);
         Do(FormattableString.Invariant($"wait {Runtime.FrameStep}"));
     }
 
