@@ -125,7 +125,7 @@ public class MAP88 : MonoBehaviour
             CELL_HEIGHT = (int)((tile_h) / (ROW - 2));
             CELL_WIDH = (int)((tile_h) / (COL - 2));
             color = new Color(128, 0, 128);
-            ramdomRoad = UnityEngine.Random.Range(1, 11);
+            ramdomRoad = Random.Range(1, 11);
             prefab_FlowNumber = Resources.Load("item");
             Lmap(10, 10);
             oldPos = new Vector2(-200, -200);
@@ -1334,7 +1334,7 @@ public class MAP88 : MonoBehaviour
         {
             for (int i = 0; i < 12; i++)
             {
-                int x = UnityEngine.Random.Range(0, 55);
+                int x = Random.Range(0, 55);
                 point[i] = WayOne[x];
             }
 
@@ -1342,7 +1342,7 @@ public class MAP88 : MonoBehaviour
             {
                 for (int i = 0; i < 12; i++)
                 {
-                    int x = UnityEngine.Random.Range(0, 55);
+                    int x = Random.Range(0, 55);
                     point[i] = WayOne[x];
                 }
             }
@@ -1629,7 +1629,7 @@ public class MAP88 : MonoBehaviour
 
                 }
             }
-            if (UnityEngine.Random.Range(0, 2) == 1)
+            if (Random.Range(0, 2) == 1)
             {
                 BconverWay = true;
                 for (int i = 0; i < 29; i++)

@@ -85,7 +85,7 @@ public class MAP44 : MonoBehaviour {
 		CELL_WIDH = (int) (tile_h /(COL -2));
 		
 		color = new Color(128, 0, 128);
-		ramdomRoad = UnityEngine.Random.Range (1, 7);
+		ramdomRoad = Random.Range (1, 7);
 		prefab_FlowNumber = Resources.Load("item");
 		if (prefab_FlowNumber == null) {
 			Debug.Log ("null hinh anh");
@@ -541,14 +541,14 @@ public class MAP44 : MonoBehaviour {
 	}
 	public void setpoint(){
 		for(int i=0;i<5;i++){
-			int ramdomPoint=UnityEngine.Random.Range(0,(ROW-2)*(COL-2));	
+			int ramdomPoint=Random.Range(0,(ROW-2)*(COL-2));	
 			point[i]=WayOne[ramdomPoint];
 			
 		}										  
 		while(checkPoint()) {
 			
 			for(int i=0;i<5;i++){
-				int ramdomPoint=UnityEngine.Random.Range(0,(ROW-2)*(COL-2));	
+				int ramdomPoint=Random.Range(0,(ROW-2)*(COL-2));	
 				point[i]=WayOne[ramdomPoint];
 				
 			}
@@ -716,7 +716,7 @@ public class MAP44 : MonoBehaviour {
 								
 						}
 				}
-				if (UnityEngine.Random.Range (0, 2) == 1) {
+				if (Random.Range (0, 2) == 1) {
 						for (int i = 0; i<8; i++) {
 								Vector2 cout = WayOne [i];
 								WayOne [i] = WayOne [(ROW-2)*(COL-2) - i - 1];

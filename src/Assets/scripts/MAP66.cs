@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
-using System;
-using System.Text;
 
 public class MAP66 : MonoBehaviour {
-	private UnityEngine.Object prefab_FlowNumber;
+	private Object prefab_FlowNumber;
 	int ROW = 8;
 	int COL = 8;
 	public int[][] Map;
@@ -90,7 +88,7 @@ public class MAP66 : MonoBehaviour {
 		CELL_HEIGHT = (int)(tile_h / (ROW - 2));
 		CELL_WIDH = (int)(tile_h / (COL - 2));
 		color = new Color(128f, 0, 128f);
-		ramdomRoad = UnityEngine.Random.Range(1,10);
+		ramdomRoad = Random.Range(1,10);
 		prefab_FlowNumber = Resources.Load("item");
 		if(prefab_FlowNumber == null) Debug.Log("null hinh anh");
 		Lmap(8,8);
@@ -613,7 +611,7 @@ public class MAP66 : MonoBehaviour {
 	{
 		for(int i=0 ; i < 8 ; i++)
 		{
-			int y = UnityEngine.Random.Range(0,33);
+			int y = Random.Range(0,33);
 			point[i] = WayOne[y];
 
 		}
@@ -621,7 +619,7 @@ public class MAP66 : MonoBehaviour {
 		{
 			for(int i=0 ; i < 8 ; i++)
 			{
-				int y = UnityEngine.Random.Range(0,33);
+				int y = Random.Range(0,33);
 				point[i] = WayOne[y];
 			}
 		}
@@ -861,7 +859,7 @@ public class MAP66 : MonoBehaviour {
 				WayOne[j-1+(i-1)*(ROW-2)] = Way[i][j];
 			}
 		}
-		if(UnityEngine.Random.Range(0,2) ==1 )
+		if(Random.Range(0,2) ==1 )
 		{	
 			BconverWay=true;
 			for(int i = 0; i < ((ROW-2)*(COL-2) / 2) - 1 ; i++)
