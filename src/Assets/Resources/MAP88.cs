@@ -1334,28 +1334,28 @@ public class MAP88 : MonoBehaviour
         {
             for (int i = 0; i < 12; i++)
             {
-                int x = Random.Range(0, 55);
-                point[i] = WayOne[x];
+                int ramdomPoint = Random.Range(0, 55);
+                point[i] = WayOne[ramdomPoint];
             }
 
             while (checkPoint())
             {
                 for (int i = 0; i < 12; i++)
                 {
-                    int x = Random.Range(0, 55);
-                    point[i] = WayOne[x];
+                    int ramdomPoint = Random.Range(0, 55);
+                    point[i] = WayOne[ramdomPoint];
                 }
             }
-            int tem = 0;
+            int dem = 0;
             for (int i = 0; i < (ROW - 2) * (COL - 2) - 6; i++)
             {
-                for (int j = tem; j < 12; j++)
+                for (int j = dem; j < 12; j++)
                 {
                     if (WayOne[i] == point[j])
                     {
-                        point[j] = point[tem];
-                        point[tem] = WayOne[i];
-                        tem++;
+                        point[j] = point[dem];
+                        point[dem] = WayOne[i];
+                        dem++;
                     }
                 }
             }
@@ -1634,9 +1634,9 @@ public class MAP88 : MonoBehaviour
                 BconverWay = true;
                 for (int i = 0; i < 29; i++)
                 {
-                    Vector2 tem = WayOne[i];
+                    Vector2 temp = WayOne[i];
                     WayOne[i] = WayOne[(ROW - 2) * (COL - 2) - i - 7];
-                    WayOne[(ROW - 2) * (COL - 2) - i - 7] = tem;
+                    WayOne[(ROW - 2) * (COL - 2) - i - 7] = temp;
                 }
             }
         }

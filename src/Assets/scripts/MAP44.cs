@@ -293,9 +293,9 @@ public class MAP44 : MonoBehaviour {
 		GameObject flowInObject = Instantiate(this.prefab_FlowNumber) as GameObject;
 		flowInObject.transform.parent = this.transform;
 		flowInObject.transform.position = pos;
-		Sprite m_Item = Resources.Load("item" + type, typeof(Sprite)) as Sprite;
-		flowInObject.GetComponent<SpriteRenderer> ().sprite = m_Item;
-		flowInObject.transform.localScale = new Vector3 (Mathf.Abs (width * 1.0f / m_Item.bounds.size.x-0.003f), Mathf.Abs (-height * 1.0f / m_Item.bounds.size.y+0.003f), 1f);
+		Sprite flowSprite = Resources.Load("item" + type, typeof(Sprite)) as Sprite;
+		flowInObject.GetComponent<SpriteRenderer> ().sprite = flowSprite;
+		flowInObject.transform.localScale = new Vector3 (Mathf.Abs (width * 1.0f / flowSprite.bounds.size.x-0.003f), Mathf.Abs (-height * 1.0f / flowSprite.bounds.size.y+0.003f), 1f);
 	}
 	void Lmap(int row,int col){
 		number = new int[5];
@@ -718,9 +718,9 @@ public class MAP44 : MonoBehaviour {
 				}
 				if (Random.Range (0, 2) == 1) {
 						for (int i = 0; i<8; i++) {
-								Vector2 cout = WayOne [i];
+								Vector2 temp = WayOne [i];
 								WayOne [i] = WayOne [(ROW-2)*(COL-2) - i - 1];
-								WayOne [(ROW-2)*(COL-2) - i - 1] = cout;
+								WayOne [(ROW-2)*(COL-2) - i - 1] = temp;
 								
 						}
 				} 			

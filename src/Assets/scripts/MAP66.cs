@@ -319,13 +319,13 @@ public class MAP66 : MonoBehaviour {
 			Map[i] = new int[col];
 			POS [i] = new Vector3[col];
 			Way[i] = new Vector2[col];	
-			for (int y=0; y < col; y++) 
+			for (int j=0; j < col; j++) 
 			{
-				Map[i][y] = -1;
-				POS[i][y] = new Vector3(0, 0, 0);
-				POS[i][y].x = (MinX + y*CELL_WIDH+CELL_WIDH/2);
-				POS[i][y].y = (MinY + i*CELL_HEIGHT+CELL_HEIGHT/2);
-				POS[i][y].z = (10);
+				Map[i][j] = -1;
+				POS[i][j] = new Vector3(0, 0, 0);
+				POS[i][j].x = (MinX + j*CELL_WIDH+CELL_WIDH/2);
+				POS[i][j].y = (MinY + i*CELL_HEIGHT+CELL_HEIGHT/2);
+				POS[i][j].z = (10);
 			}
 		}
 		callSaveGetRoad();
@@ -375,9 +375,9 @@ public class MAP66 : MonoBehaviour {
 	{
 		for (int i=1; i < ROW-1; i++) 
 		{	
-			for (int y=1; y < COL-1; y++) 
+			for (int j=1; j < COL-1; j++) 
 			{
-				addItem(0, POS [i][y], CELL_WIDH, CELL_HEIGHT);
+				addItem(0, POS [i][j], CELL_WIDH, CELL_HEIGHT);
 			}
 		}
 	}
@@ -482,8 +482,8 @@ public class MAP66 : MonoBehaviour {
 	{
 		win = true;
 		for (int i=1; i < ROW-1; i++)
-			for (int y=1; y < COL-1; y++)
-			if(Map[i][y] == -1)
+			for (int j=1; j < COL-1; j++)
+			if(Map[i][j] == -1)
 		{
 			win = false; 
 			break;
@@ -491,9 +491,9 @@ public class MAP66 : MonoBehaviour {
 		
 		for(int i =0 ; i <7 ; i++)
 		{
-			for(int y=i+1 ; y<7 ; y++)
+			for(int j=i+1 ; j<7 ; j++)
 			{
-				if(number[i] > number[y])
+				if(number[i] > number[j])
 				{
 					win=false;
 					break;
@@ -611,29 +611,29 @@ public class MAP66 : MonoBehaviour {
 	{
 		for(int i=0 ; i < 8 ; i++)
 		{
-			int y = Random.Range(0,33);
-			point[i] = WayOne[y];
+			int ramdomPoint = Random.Range(0,33);
+			point[i] = WayOne[ramdomPoint];
 
 		}
 		while(checkPoint() == true)
 		{
 			for(int i=0 ; i < 8 ; i++)
 			{
-				int y = Random.Range(0,33);
-				point[i] = WayOne[y];
+				int ramdomPoint = Random.Range(0,33);
+				point[i] = WayOne[ramdomPoint];
 			}
 		}
-		int P = 0;
+		int dem = 0;
 		for(int i=0 ; i < (ROW-2) * (COL-2) - 2; i++)
 		{
-			for(int y = P; y < 8 ; y++ )
+			for(int j = dem; j < 8 ; j++ )
 			{
-				if(WayOne[i] == point[y])
+				if(WayOne[i] == point[j])
 				{
 
-					point[y] = point[P];
-					point[P] = WayOne[i];
-					P++;
+					point[j] = point[dem];
+					point[dem] = WayOne[i];
+					dem++;
 				}
 			}
 		}
@@ -691,13 +691,13 @@ public class MAP66 : MonoBehaviour {
 			else if(point[i] == WayOne[0])
 				return true;
 			
-			for(int j_ = i+1; j_ < 8 ; j_++)
+			for(int j = i+1; j < 8 ; j++)
 			{
-				if(point[i] == point[j_] )
+				if(point[i] == point[j] )
 					return true;
-				else if(point[i].y == point[j_].y && Mathf.Abs(point[i].x - point[j_].x) == 1)
+				else if(point[i].y == point[j].y && Mathf.Abs(point[i].x - point[j].x) == 1)
 					return true;
-				else if(point[i].x == point[j_].x && Mathf.Abs(point[i].y - point[j_].y) == 1)
+				else if(point[i].x == point[j].x && Mathf.Abs(point[i].y - point[j].y) == 1)
 					return true;
 			}
 		}
@@ -889,8 +889,8 @@ public class MAP66 : MonoBehaviour {
 		listPoint.Clear();
 		First = true;
 		for (int i=0; i < ROW; i++) 
-			for (int y=0; y < COL; y++)
-			Map[i][y] = -1;
+			for (int j=0; j < COL; j++)
+			Map[i][j] = -1;
 		Map [(int)WayOne[0].x][(int)WayOne[0].y] = 1;
 		Map [(int)WayOne[((ROW-2)*(ROW-2))-3].x][(int)WayOne[((ROW-2)*(ROW-2))-3].y] = 1;
 		if(ramdomRoad == 1)

@@ -17,8 +17,8 @@ public class Lost : MonoBehaviour {
 		}
 		
 		void Awake () {
-				AudioSource[] quellen=GetComponents<AudioSource>(); 
-				soundBackGround=quellen[0];
+				AudioSource[] audioSources=GetComponents<AudioSource>(); 
+				soundBackGround=audioSources[0];
 		}
 		void OnGUI(){
 				drawPanel(Texture,Button,current);
