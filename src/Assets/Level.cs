@@ -14,8 +14,7 @@ public class Level : MonoBehaviour
     void Start()
     {
         PlayerPrefs.SetInt("view", 1);
-        Vector3 s = this.gameObject.transform.position;
-        Debug.Log(s.z + ("@@"));
+        Debug.Log(transform.position.z + "@@");
     }
 
     void OnGUI()

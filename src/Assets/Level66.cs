@@ -13,10 +13,10 @@ public class Level66 : MonoBehaviour
 				PlayerPrefs.SetInt("level66" + (i + 1), 2);
 			}
 		}
-		this.x = (float)(Screen.width / 2 - Screen.width / 16);
-		this.y = (float)(Screen.height / 2 - Screen.width / 16 + Screen.height / 17);
-		this.r = (float)(Screen.width / 8);
-		this.c = (float)(Screen.width / 7);
+		this.x = Screen.width / 2 - Screen.width / 16;
+		this.y = Screen.height / 2 - Screen.width / 16 + Screen.height / 17;
+		this.r = Screen.width / 8;
+		this.c = Screen.width / 7;
 		this.setStart();
 	}
 
@@ -30,7 +30,7 @@ public class Level66 : MonoBehaviour
 
 	private void OnGUI()
 	{
-		GUI.DrawTexture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), this.Texture);
+		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), this.Texture);
 		GUI.DrawTexture(new Rect(this.x - 1.5f * this.r, this.y - 4.35f * this.c + this.c * 0.1f, 3f * this.c, 0.7f * this.c), this.Texturelevel);
 		if (GUI.Button(new Rect(this.x, this.y, this.r, this.c), string.Empty, this.Button13) && PlayerPrefs.GetInt("level6613") != 0)
 		{

@@ -945,7 +945,7 @@ public class MAP66 : MonoBehaviour {
 			PlayerPrefs.SetString("saveroad66"+PlayerPrefs.GetInt("curren66").ToString(), ramdomRoad.ToString ()+"-" +  point[0].x+"-"+point[0].y +"-"+point[1].x+"-"+point[1].y +"-"+point[2].x+"-"+point[2].y +"-"+point[3].x+"-"+point[3].y +"-"+point[4].x+"-"+point[4].y +"-"+point[5].x+"-"+point[5].y+"-"+point[6].x+"-"+point[6].y+"-"+point[7].x+"-"+point[7].y);
 		} else {
 			saveroad = PlayerPrefs.GetString("saveroad66"+PlayerPrefs.GetInt("curren66").ToString()); 
-			Debug.Log(saveroad.ToString());
+			Debug.Log(saveroad);
 			entries = saveroad.Split('-');
 			ramdomRoad = int.Parse(entries[0]);
 			point[0].x = float.Parse(entries[1]);
