@@ -301,7 +301,7 @@ public class MAP88 : MonoBehaviour
                             cout++;
                             Map[mouse_row][mouse_col] = 1; // 1 = go
                             listPoint.Add(new Vector2(mouse_row, mouse_col)); // used to drawLine
-                            for (int i = 0; i < 12; i++)
+                            for (int i = 0; i < point.Length; i++)
                             {
                                 if (mouse_row == point[i].x && mouse_col == point[i].y)
                                 {
@@ -320,7 +320,7 @@ public class MAP88 : MonoBehaviour
                         }
                         else if (checkBack(mouse_row, mouse_col))
                         {
-                            for (int i = 0; i < 12; i++)
+                            for (int i = 0; i < point.Length; i++)
                             {
                                 if (point[i] == new Vector2(listPoint[listPoint.Count - 1].x, listPoint[listPoint.Count - 1].y) && demNumber > 0)
                                     demNumber--;
@@ -1332,7 +1332,7 @@ public class MAP88 : MonoBehaviour
         }
         public void setpoint()
         {
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < point.Length; i++)
             {
                 int ramdomPoint = Random.Range(0, 55);
                 point[i] = WayOne[ramdomPoint];
@@ -1340,7 +1340,7 @@ public class MAP88 : MonoBehaviour
 
             while (checkPoint())
             {
-                for (int i = 0; i < 12; i++)
+                for (int i = 0; i < point.Length; i++)
                 {
                     int ramdomPoint = Random.Range(0, 55);
                     point[i] = WayOne[ramdomPoint];
@@ -1349,7 +1349,7 @@ public class MAP88 : MonoBehaviour
             int dem = 0;
             for (int i = 0; i < (ROW - 2) * (COL - 2) - 6; i++)
             {
-                for (int j = dem; j < 12; j++)
+                for (int j = dem; j < point.Length; j++)
                 {
                     if (WayOne[i] == point[j])
                     {
@@ -1401,7 +1401,7 @@ public class MAP88 : MonoBehaviour
         }
         private bool checkPoint()
         {
-            for (int i = 0; i < 12; i++)
+            for (int i = 0; i < point.Length; i++)
             {
                 if ((point[i] == WayOne[(ROW - 2) * (ROW - 2) - 1])
                     || (point[i] == WayOne[(ROW - 2) * (ROW - 2) - 2])
@@ -1415,7 +1415,7 @@ public class MAP88 : MonoBehaviour
                     return true;
 
                 }
-                for (int j = i + 1; j < 12; j++)
+                for (int j = i + 1; j < point.Length; j++)
                 {
                     if (point[i] == point[j])
                     {

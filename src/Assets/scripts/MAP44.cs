@@ -244,7 +244,7 @@ public class MAP44 : MonoBehaviour {
 						cout++;
 						Map [mouse_row] [mouse_col] = 1;
 						listPoint.Add (new Vector2 (mouse_row, mouse_col));
-						for (int i=0; i<5; i++) {
+						for (int i=0; i<point.Length; i++) {
 							if(mouse_row==point[i].x&&mouse_col==point[i].y){
 								number[demNumber]=i;
 								if(demNumber<4){
@@ -258,7 +258,7 @@ public class MAP44 : MonoBehaviour {
 					}
 				
 					else 	if (checkBack (mouse_row, mouse_col)) {
-						for (int i=0; i<5; i++){
+						for (int i=0; i<point.Length; i++){
 						if(point[i]==new Vector2 (listPoint [listPoint.Count - 1].x, listPoint [listPoint.Count - 1].y)&&demNumber>0){	demNumber--;}
 						}
 						cout--;
@@ -378,9 +378,9 @@ public class MAP44 : MonoBehaviour {
 						}
 			
 		}
-		for (int i = 0; i < 5; i++) {
+		for (int i = 0; i < number.Length; i++) {
 			Debug.Log(number[i]+"-");
-				for(int j=i+1;j<5;j++){
+				for(int j=i+1;j<number.Length;j++){
 			if (number[i]>number[j]){
 			win=false;
 				}
@@ -540,14 +540,14 @@ public class MAP44 : MonoBehaviour {
 		converWay ();
 	}
 	public void setpoint(){
-		for(int i=0;i<5;i++){
+		for(int i=0;i<point.Length;i++){
 			int ramdomPoint=Random.Range(0,(ROW-2)*(COL-2));	
 			point[i]=WayOne[ramdomPoint];
 			
 		}										  
 		while(checkPoint()) {
 			
-			for(int i=0;i<5;i++){
+			for(int i=0;i<point.Length;i++){
 				int ramdomPoint=Random.Range(0,(ROW-2)*(COL-2));	
 				point[i]=WayOne[ramdomPoint];
 				
@@ -557,7 +557,7 @@ public class MAP44 : MonoBehaviour {
 		point [4] = Way [4] [4];
 		int dem = 0;
 		for (int j=0; j<(ROW-2)*(COL-2); j++) {
-			for (int i=dem; i<5; i++) {
+			for (int i=dem; i<point.Length; i++) {
 				if (WayOne [j] == point [i]) {
 					point [i] = point[dem];
 					point [dem]=WayOne [j];		
@@ -589,14 +589,14 @@ public class MAP44 : MonoBehaviour {
 	}
 	private  bool checkPoint(){
 
-		for (int i = 0; i<5; i++) {
+		for (int i = 0; i<point.Length; i++) {
 						if (point [i] == WayOne [(ROW-2)*(ROW-2)-1]) {
 								return true;
 						}
 			if (point [i] == WayOne [0]) {
 				return true;
 			}
-			for(int j=i+1;j<5;j++){
+			for(int j=i+1;j<point.Length;j++){
 				if (point [i] == point [j]) {
 					return true; }
 				if (point[i].y==point[j].y&&Mathf.Abs(point[i].x-point[j].x)==1){

@@ -237,7 +237,7 @@ public class MAP66 : MonoBehaviour {
 						cout++;
 						Map[mouse_row][mouse_col] = 1;
 						listPoint.Add(new Vector2(mouse_row,mouse_col));
-						for(int i = 0; i < 8 ; i++ )
+						for(int i = 0; i < point.Length; i++ )
 						{
 							if(mouse_row == point[i].x && mouse_col == point[i].y)
 							{
@@ -253,7 +253,7 @@ public class MAP66 : MonoBehaviour {
 					} 
 					else if (checkBack(mouse_row, mouse_col)) 
 					{
-						for(int i = 0 ; i <8; i++)
+						for(int i = 0 ; i < point.Length; i++)
 						{
 							if(point[i] == new Vector2(listPoint[listPoint.Count-1].x, listPoint[listPoint.Count- 1].y) && demNumber>0)
 							{
@@ -609,7 +609,7 @@ public class MAP66 : MonoBehaviour {
 	}
 	public void setpoint()
 	{
-		for(int i=0 ; i < 8 ; i++)
+		for(int i=0 ; i < point.Length; i++)
 		{
 			int ramdomPoint = Random.Range(0,33);
 			point[i] = WayOne[ramdomPoint];
@@ -617,7 +617,7 @@ public class MAP66 : MonoBehaviour {
 		}
 		while(checkPoint() == true)
 		{
-			for(int i=0 ; i < 8 ; i++)
+			for(int i=0 ; i < point.Length; i++)
 			{
 				int ramdomPoint = Random.Range(0,33);
 				point[i] = WayOne[ramdomPoint];
@@ -626,7 +626,7 @@ public class MAP66 : MonoBehaviour {
 		int dem = 0;
 		for(int i=0 ; i < (ROW-2) * (COL-2) - 2; i++)
 		{
-			for(int j = dem; j < 8 ; j++ )
+			for(int j = dem; j < point.Length; j++ )
 			{
 				if(WayOne[i] == point[j])
 				{
@@ -680,7 +680,7 @@ public class MAP66 : MonoBehaviour {
 
 	bool checkPoint()
 	{
-		for(int i = 0 ; i < 8 ; i++)
+		for(int i = 0 ; i < point.Length; i++)
 		{
 			if(point[i] == WayOne[ ((ROW-2)*(ROW-2)) - 1] )
 				return true;
@@ -691,7 +691,7 @@ public class MAP66 : MonoBehaviour {
 			else if(point[i] == WayOne[0])
 				return true;
 			
-			for(int j = i+1; j < 8 ; j++)
+			for(int j = i+1; j < point.Length; j++)
 			{
 				if(point[i] == point[j] )
 					return true;
@@ -841,7 +841,7 @@ public class MAP66 : MonoBehaviour {
 	{
 		back = new Vector3(MinX + listPoint[listPoint.Count - 1].y * CELL_WIDH + CELL_WIDH / 2, MinY + listPoint[listPoint.Count - 1].x * CELL_HEIGHT + CELL_HEIGHT / 2, 10);
 		Map[(int)listPoint[listPoint.Count- 1].x][(int)listPoint[listPoint.Count- 1].y] = -1;
-		for (int i = 0; i < 8; i++) 
+		for (int i = 0; i < point.Length; i++) 
 		{
 			if(new Vector2 (listPoint[listPoint.Count- 1].x , listPoint[listPoint.Count- 1].y) == point[i] )
 			{
