@@ -75,6 +75,20 @@ public class GridTests
         Assert.Equal(1, game.PathSteps());
     }
 
+    [Theory]
+    [InlineData(4)]
+    [InlineData(6)]
+    [InlineData(8)]
+    public void ThePathIsDrawnInPurple(int size)
+    {
+        Game game = new Game();
+        string path = Game.FixLevelOne(size);
+        game.OpenGrid(size);
+        game.Draw(string.Join(" ", path.Split(' ').Take(3)));
+        Assert.Equal(2, game.PathSteps());
+        Assert.All(game.Look().Where(l => l.StartsWith("texture road/")), l => Assert.Contains(" tinted (" + 128 / 255f + ", 0, " + 128 / 255f + ") at ", l));
+    }
+
     [Fact]
     public void TheSoundButtonToggles()
     {

@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine's immediate-mode GUI: it records every draw of the frame, for the player's `look`,
+// Stand-in for the Unity engine's immediate-mode GUI: it records every draw of the frame, and a texture's GUI.color tint
+// when that is not white, for the player's `look`,
 // and a button answers the click of the frame when the click's point lies in its rect.
 using System;
 using System.Collections.Generic;
@@ -15,7 +16,8 @@ namespace UnityEngine
 
         public static void DrawTexture(Rect position, Texture image)
         {
-            Record("texture " + image.name, position);
+            string tinted = color.r == 1 && color.g == 1 && color.b == 1 ? "" : " tinted (" + color.r + ", " + color.g + ", " + color.b + ")";
+            Record("texture " + image.name + tinted, position);
         }
 
         // The first button of the frame whose rect holds the click uses the click up.

@@ -84,7 +84,7 @@ public class MAP44 : MonoBehaviour {
 		CELL_HEIGHT =(int) (tile_h /(ROW -2));
 		CELL_WIDH = (int) (tile_h /(COL -2));
 		
-		color = new Color(128, 0, 128);
+		color = new Color(128/255f, 0, 128/255f);
 		ramdomRoad = Random.Range (1, 7);
 		prefab_FlowNumber = Resources.Load("item");
 		if (prefab_FlowNumber == null) {

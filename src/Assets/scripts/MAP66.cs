@@ -87,7 +87,7 @@ public class MAP66 : MonoBehaviour {
 		seconds = 50;
 		CELL_HEIGHT = (int)(tile_h / (ROW - 2));
 		CELL_WIDH = (int)(tile_h / (COL - 2));
-		color = new Color(128f, 0, 128f);
+		color = new Color(128/255f, 0, 128/255f);
 		ramdomRoad = Random.Range(1,10);
 		prefab_FlowNumber = Resources.Load("item");
 		if(prefab_FlowNumber == null) Debug.Log("null hinh anh");
